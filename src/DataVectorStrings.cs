@@ -157,7 +157,7 @@ namespace DataVectorResources
 			m_AxisResourceLabel.Add(AxisTypes.WaveLength_Microns, "WaveLength_Microns");
 			m_AxisResourceLabel.Add(AxisTypes.WaveLength_NM, "WaveLength_NM");
 			m_AxisResourceLabel.Add(AxisTypes.WaveNumber, "WaveNumber");
-			m_AxisResourceLabel.Add(AxisTypes.CoeffVals, "CoeffVals");
+			m_AxisResourceLabel.Add(AxisTypes.CoeffVals, "Coeffvals");
 			m_AxisResourceLabel.Add(AxisTypes.Micrometers, "Micrometers");
 			m_AxisResourceLabel.Add(AxisTypes.AbsAndFactor, "AbsAndFactor");
 			m_AxisResourceLabel.Add(AxisTypes.LogOfAbs, "LogOfAbs");
