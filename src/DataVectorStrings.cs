@@ -168,8 +168,8 @@ namespace DataVectorResources
 			m_AxisResourceLabel.Add(AxisTypes.AbsSmoothed, "AbsSmoothed");
 			m_AxisResourceLabel.Add(AxisTypes.Intensity, "Intensity");
 			m_AxisResourceLabel.Add(AxisTypes.Time_Hours,"Time_Hours");
-			// The resource keys here are spelled differently from the enum names, as they are for
-			// PhaseAngle and Photoacoustic.
+			// The first two resource keys here are spelled differently from the enum names, as they
+			// are for PhaseAngle and Photoacoustic.
 			m_AxisResourceLabel.Add(AxisTypes.Degree_C, "Degrees_Celsius");
 			m_AxisResourceLabel.Add(AxisTypes.Degree_F, "Degrees_Fahrenheit");
 			m_AxisResourceLabel.Add(AxisTypes.Kelvin, "Kelvin");
